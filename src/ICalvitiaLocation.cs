@@ -1,0 +1,4 @@
+namespace Com.Calvitia.Models {
+    public interface ICalvitiaLocation {
+    }
+}

@@ -37,8 +37,7 @@ namespace Com.Calvitia.Managers {
             if (Handle != System.IntPtr.Zero) return;
             // The handle must be taken over before FinishCreateInstance runs the Java no-argument
             // constructor on this object.
-            var __o = JniPeerMembers.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-            SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+            SetHandle (JniPeerMembers.InstanceMethods.StartCreateInstance ("()V", GetType (), null).Handle, JniHandleOwnership.TransferLocalRef);
             JniPeerMembers.InstanceMethods.FinishCreateInstance ("()V", this, null);
             this.sender = sender;
         }
